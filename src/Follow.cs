@@ -21,7 +21,7 @@ public class Follow : UnityEngine.MonoBehaviour
 
     public virtual void Awake()
     {
-        this.myTransform = ((UnityEngine.Component)this).transform;
+        this.myTransform = this.transform;
     }
 
     public virtual void Start()
@@ -39,18 +39,18 @@ public class Follow : UnityEngine.MonoBehaviour
         {
             // Slerp factor is rotationSpeed times deltaTime; at 3 and 60 fps, each frame covers
             // about 5% of the remaining angle.
-            this.myTransform.rotation = UnityEngine.Quaternion.Slerp(this.myTransform.rotation, UnityEngine.Quaternion.LookRotation(((UnityEngine.Component)this.target).transform.position - this.myTransform.position), this.rotationSpeed * UnityEngine.Time.deltaTime);
+            this.myTransform.rotation = UnityEngine.Quaternion.Slerp(this.myTransform.rotation, UnityEngine.Quaternion.LookRotation(this.target.position - this.myTransform.position), this.rotationSpeed * UnityEngine.Time.deltaTime);
         }
         else if (num <= this.range && num > this.stop)
         {
-            this.myTransform.rotation = UnityEngine.Quaternion.Slerp(this.myTransform.rotation, UnityEngine.Quaternion.LookRotation(((UnityEngine.Component)this.target).transform.position - this.myTransform.position), this.rotationSpeed * UnityEngine.Time.deltaTime);
+            this.myTransform.rotation = UnityEngine.Quaternion.Slerp(this.myTransform.rotation, UnityEngine.Quaternion.LookRotation(this.target.position - this.myTransform.position), this.rotationSpeed * UnityEngine.Time.deltaTime);
             // Moves along the current facing rather than straight at the target, so the path
             // curves while it is still turning.
             this.myTransform.position = this.myTransform.position + this.myTransform.forward * this.moveSpeed * UnityEngine.Time.deltaTime;
         }
         else if (num <= this.stop)
         {
-            this.myTransform.rotation = UnityEngine.Quaternion.Slerp(this.myTransform.rotation, UnityEngine.Quaternion.LookRotation(((UnityEngine.Component)this.target).transform.position - this.myTransform.position), this.rotationSpeed * UnityEngine.Time.deltaTime);
+            this.myTransform.rotation = UnityEngine.Quaternion.Slerp(this.myTransform.rotation, UnityEngine.Quaternion.LookRotation(this.target.position - this.myTransform.position), this.rotationSpeed * UnityEngine.Time.deltaTime);
         }
     }
 }

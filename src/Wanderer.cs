@@ -15,10 +15,10 @@ public class Wanderer : UnityEngine.MonoBehaviour
 
     public virtual void Update()
     {
-        ((UnityEngine.Component)this).transform.position = ((UnityEngine.Component)this).transform.position + ((UnityEngine.Component)this).transform.TransformDirection(UnityEngine.Vector3.forward) * this.Speed * UnityEngine.Time.deltaTime;
+        this.transform.position = this.transform.position + this.transform.TransformDirection(UnityEngine.Vector3.forward) * this.Speed * UnityEngine.Time.deltaTime;
         // Arrival radius is 3 units. At Speed 10 and 60 fps a frame moves about 0.17, so the check
         // is not skipped past.
-        if ((((UnityEngine.Component)this).transform.position - this.wayPoint).magnitude < 3)
+        if ((this.transform.position - this.wayPoint).magnitude < 3)
         {
             this.Wander();
         }
@@ -29,7 +29,7 @@ public class Wanderer : UnityEngine.MonoBehaviour
         // Picks a point within 15 units of the origin, then puts it on the plane y = 1.
         this.wayPoint = UnityEngine.Random.insideUnitSphere * 15;
         this.wayPoint.y = 1;
-        ((UnityEngine.Component)this).transform.LookAt(this.wayPoint);
-        UnityEngine.Debug.Log($"{this.wayPoint} and {(((UnityEngine.Component)this).transform.position - this.wayPoint).magnitude}");
+        this.transform.LookAt(this.wayPoint);
+        UnityEngine.Debug.Log($"{this.wayPoint} and {(this.transform.position - this.wayPoint).magnitude}");
     }
 }

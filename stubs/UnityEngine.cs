@@ -24,7 +24,7 @@ namespace UnityEngine
 
         public GameObject()
         {
-            this.transform = new Transform { gameObject = this };
+            this.transform = new Transform();
             objects.Add(this);
         }
 
@@ -33,7 +33,7 @@ namespace UnityEngine
         public static GameObject FindWithTag(string tag) => objects.FindLast(o => o.tag == tag);
     }
 
-    public class Transform : Component
+    public class Transform
     {
         public Vector3 position;
         public Quaternion rotation = new Quaternion(0f, 0f, 0f, 1f);
