@@ -32,23 +32,23 @@ public class Follow : UnityEngine.MonoBehaviour
 
     public virtual void Update()
     {
-        float num = UnityEngine.Vector3.Distance(this.myTransform.position, this.target.position);
+        float distance = UnityEngine.Vector3.Distance(this.myTransform.position, this.target.position);
         // Only turns in place while distance is between range and range2. With both at 10 by
         // default, that happens only at exactly 10 units.
-        if (num <= this.range2 && num >= this.range)
+        if (distance <= this.range2 && distance >= this.range)
         {
             // Slerp factor is rotationSpeed times deltaTime; at 3 and 60 fps, each frame covers
             // about 5% of the remaining angle.
             this.myTransform.rotation = UnityEngine.Quaternion.Slerp(this.myTransform.rotation, UnityEngine.Quaternion.LookRotation(this.target.position - this.myTransform.position), this.rotationSpeed * UnityEngine.Time.deltaTime);
         }
-        else if (num <= this.range && num > this.stop)
+        else if (distance <= this.range && distance > this.stop)
         {
             this.myTransform.rotation = UnityEngine.Quaternion.Slerp(this.myTransform.rotation, UnityEngine.Quaternion.LookRotation(this.target.position - this.myTransform.position), this.rotationSpeed * UnityEngine.Time.deltaTime);
             // Moves along the current facing rather than straight at the target, so the path
             // curves while it is still turning.
             this.myTransform.position = this.myTransform.position + this.myTransform.forward * this.moveSpeed * UnityEngine.Time.deltaTime;
         }
-        else if (num <= this.stop)
+        else if (distance <= this.stop)
         {
             this.myTransform.rotation = UnityEngine.Quaternion.Slerp(this.myTransform.rotation, UnityEngine.Quaternion.LookRotation(this.target.position - this.myTransform.position), this.rotationSpeed * UnityEngine.Time.deltaTime);
         }
